@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class AAFQMenu : MonoBehaviour
+{
+	public static bool debugRaycast = false;
+}
