@@ -64,10 +64,10 @@ public class BData : MonoBehaviour
 
 	void Start()
 	{
-		// Start runs after every Awake, so a copy created in the same frame as the loader still
-		// sees bLoaded set and is destroyed here.
+		// Start runs after every Awake, so bLoaded is set for the loader too: only a copy is
+		// destroyed here, and single stays the loader.
 		AAFQMenu.debugRaycast = true;
-		if(bLoaded)
+		if(bLoaded && single != this)
 			Destroy(gameObject);
 	}
 
