@@ -68,7 +68,10 @@ public class LeanTween
 			d.fElapsed += fDelta;
 			float t = d.fElapsed / d.fTime;
 			if(d.bPingPong)
-				t = (int)t % 2 == 0 ? t - (int)t : 1 - (t - (int)t);
+			{
+				int n = (int)t;
+				t = n % 2 == 0 ? t - n : 1 - (t - n);
+			}
 			else if(t >= 1)
 			{
 				d.apply(1);
