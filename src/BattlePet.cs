@@ -38,6 +38,7 @@ public class BattlePet : MonoBehaviour
 			return;
 		}
 
+		imgPet.enabled = true;
 		PetData data = BData.GetPet(sID);
 		skill = data.eType;
 		imgPet.sprite = RSMgr.GetSprite( data.strSprite );

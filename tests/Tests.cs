@@ -107,6 +107,8 @@ public class Tests
 		Assert.True(pet.imgPet.enabled);
 		pet.SetPet(0);
 		Assert.False(pet.imgPet.enabled);
+		pet.SetPet(1);
+		Assert.True(pet.imgPet.enabled);
 	}
 
 	[Fact]
