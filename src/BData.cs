@@ -133,9 +133,9 @@ public class BData : MonoBehaviour
 			// The literal None means no pattern and gives an empty array, since splitting it would
 			// yield one entry named None.
 			if(p.Pattern == "None")
-				skill.nPattern = new string[0];
+				skill.strPattern = new string[0];
 			else
-				skill.nPattern = p.Pattern.Split(',');
+				skill.strPattern = p.Pattern.Split(',');
 			
 			dictSkill.Add(skill.sID, skill);
 		}

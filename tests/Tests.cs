@@ -20,8 +20,8 @@ public class Tests
 		Assert.True(BData.bLoaded);
 		Assert.Equal(new short[] { 2, 2, 1, 2 }, BData.GetMonster(2).sSkill);
 		Assert.Equal(120.5f, BData.GetMonster(1).fHP);
-		Assert.Empty(BData.GetSkill(1).nPattern);
-		Assert.Equal(new[] { "L", "R", "L" }, BData.GetSkill(2).nPattern);
+		Assert.Empty(BData.GetSkill(1).strPattern);
+		Assert.Equal(new[] { "L", "R", "L" }, BData.GetSkill(2).strPattern);
 		Assert.Equal(PatternType.eCombo, BData.GetSkill(2).eType);
 		Assert.Equal(1.5f * Info.BASIC_DIST, BData.listWave[0].fDist);
 		Assert.Same(BData.listWave[1], Assert.Single(BData.listInfiWave));

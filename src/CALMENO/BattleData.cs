@@ -76,7 +76,7 @@ namespace CALMENO
 		/// <summary>
 		/// Pattern entries from the comma-separated sheet cell; empty when the cell is None.
 		/// </summary>
-		public string[] nPattern;
+		public string[] strPattern;
 	}
 
 	/// <summary>
