@@ -47,8 +47,8 @@ public class Tests
 	public void CopyDestroysItselfAndTheLoaderStays()
 	{
 		BData copy = Program.NewBData(strPath);
-		Assert.False((bool)copy.gameObject);
-		Assert.True((bool)loader.gameObject);
+		Assert.False(copy.gameObject);
+		Assert.True(loader.gameObject);
 		Assert.Same(loader, BData.single);
 		Assert.Equal(2, BData.dictMonster.Count);
 	}
